@@ -17,7 +17,7 @@ public class ScoreBoard : Photon.MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        PhotonPlayer player2 = null;
+        PhotonPlayer player2 = PhotonNetwork.player;
         if (Input.GetKeyDown(KeyCode.G))
         {
             player2.AddScore(1);
