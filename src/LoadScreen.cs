@@ -1,0 +1,4 @@
+public class LoadScreen
+{
+    public static int LoadMapID;
+}

@@ -1,0 +1,4 @@
+public class LoadTimer
+{
+    public static string LoadMap;
+}

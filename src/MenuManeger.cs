@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class MenuManeger
+{
+    public static Material CustomSkin;
+}
