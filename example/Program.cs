@@ -67,7 +67,6 @@ public static class Program
         var board = Obj("ScoreBoard").AddComponent<ScoreBoard>();
         board.panel = Obj("Panel", board);
         board.panel.SetActive(false);
-        board.myFont = Asset<Font>("Arial");
 
         var menu = Obj("ClassMenu").AddComponent<CreateAClassManager>();
         menu.Primary = Obj("Primary", menu);
@@ -115,5 +114,5 @@ public static class Program
         return gameObject;
     }
 
-    static T Asset<T>(string name) where T : Object, new() => new T { name = name };
+    static T Asset<T>(string name) where T : Object, new() => (T)(Resources.Assets[name] = new T { name = name });
 }

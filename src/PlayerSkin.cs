@@ -18,15 +18,14 @@ public class PlayerSkin : Photon.MonoBehaviour
         // than every copy of them doing so.
         if (photonView.isMine)
         {
-            GetComponent<PhotonView>().RPC("ChangeSkin", PhotonTargets.All, null);
+            GetComponent<PhotonView>().RPC("ChangeSkin", PhotonTargets.All, MenuManeger.CustomSkin.name);
         }
     }
 
     [PunRPC]
-    void ChangeSkin()
+    void ChangeSkin(string skin)
     {
-        // Runs on every client that receives it and reads that client's static
-        // MenuManeger.CustomSkin.
-        Rend.material = MenuManeger.CustomSkin;
+        // Runs on every client that receives it and loads the sender's skin by name.
+        Rend.material = (Material)Resources.Load(skin);
     }
 }

@@ -56,8 +56,9 @@ public class JobTests
     {
         Build(0);
         Step("Spawn");
-        var other = PhotonNetwork.Instantiate("Player", new Vector3(), new Quaternion(), 0);
-        other.GetComponent<PhotonView>().owner = PhotonNetwork.playerList[1];
+        var other = PhotonNetwork.Instantiate("Player", new Vector3(), new Quaternion(), 0).GetComponent<PhotonView>();
+        other.owner = PhotonNetwork.playerList[1];
+        other.RPC("ChangeSkin", PhotonTargets.All, "DefaultSkin");
         Assert.Equal("material CustomSkin material DefaultSkin", Frames("material.*", ""));
     }
 }
