@@ -27,10 +27,10 @@ public class FXManeger : MonoBehaviour
 
         // Both effects face from startPos to endPos. If the two points are equal, the direction is
         // zero and Unity uses no rotation.
-        GameObject go = (GameObject)Instantiate(BulletFXPrefab, startPos,
+        Instantiate(BulletFXPrefab, startPos,
             Quaternion.LookRotation(endPos - startPos));    
 
-        GameObject Fx = (GameObject)Instantiate(Ricoshae, endPos,
+        Instantiate(Ricoshae, endPos,
             Quaternion.LookRotation(endPos - startPos));
     }
 
@@ -45,10 +45,10 @@ public class FXManeger : MonoBehaviour
 
         AudioSource.PlayClipAtPoint(PistolGunShot, startPos, 0.2f);
 
-        GameObject go = (GameObject)Instantiate(BulletFXPrefab, startPos,
+        Instantiate(BulletFXPrefab, startPos,
             Quaternion.LookRotation(endPos - startPos));
 
-        GameObject Fx = (GameObject)Instantiate(Ricoshae, endPos,
+        Instantiate(Ricoshae, endPos,
             Quaternion.LookRotation(endPos - startPos));
     }
 
@@ -59,10 +59,10 @@ public class FXManeger : MonoBehaviour
 
         AudioSource.PlayClipAtPoint(SniperGunShot, startPos, 0.2f);
 
-        GameObject go = (GameObject)Instantiate(BulletFXPrefab, startPos,
+        Instantiate(BulletFXPrefab, startPos,
             Quaternion.LookRotation(endPos - startPos));
 
-        GameObject Fx = (GameObject)Instantiate(Ricoshae, endPos,
+        Instantiate(Ricoshae, endPos,
             Quaternion.LookRotation(endPos - startPos));
     }
 }
