@@ -17,10 +17,9 @@ public class ScoreBoard : Photon.MonoBehaviour
 	// Update is called once per frame
 	void Update ()
     {
-        PhotonPlayer player2 = PhotonNetwork.player;
         if (Input.GetKeyDown(KeyCode.G))
         {
-            player2.AddScore(1);
+            PhotonNetwork.player.AddScore(1);
         }
         // Rows are built once on key press, so scores shown stay fixed while Tab is held.
         if (Input.GetKeyDown(KeyCode.Tab)) 
@@ -33,8 +32,7 @@ public class ScoreBoard : Photon.MonoBehaviour
             foreach (PhotonPlayer player in PhotonNetwork.playerList)
             {
                 GameObject go = new GameObject(player.ToString());
-                go.transform.position = new Vector3(panel.transform.position.x, panel.transform.position.y,
-                    panel.transform.position.z);
+                go.transform.position = panel.transform.position;
 
                 go.transform.SetParent(panel.transform);
                 username = go.AddComponent<Text>();
