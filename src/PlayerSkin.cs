@@ -18,7 +18,7 @@ public class PlayerSkin : Photon.MonoBehaviour
         // than every copy of them doing so.
         if (photonView.isMine)
         {
-            GetComponent<PhotonView>().RPC("ChangeSkin", PhotonTargets.All, MenuManeger.CustomSkin.name);
+            photonView.RPC("ChangeSkin", PhotonTargets.All, MenuManeger.CustomSkin.name);
         }
     }
 
